@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using ConsolePlayer;
+using UnityEngine;
+using Xunit;
+
+// The game's state is static, as in Unity: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test plays in its own save folder, with the player's printed lines captured.</summary>
+public abstract class GameTest : IDisposable
+{
+    readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+    readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
+
+    protected GameTest()
+    {
+        Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
+        Console.SetOut(output);
+    }
+
+    protected string Output { get { return output.ToString(); } }
+
+    protected void ClearOutput() { output.GetStringBuilder().Clear(); }
+
+    /// <summary>A new process at TitleScene, after a save written by <paramref name="save"/> (PlayerPrefs calls).</summary>
+    protected static Player Launch(Action save = null)
+    {
+        if (save != null)
+        {
+            new Player();
+            save();
+            PlayerPrefs.Save();
+        }
+        return new Player();
+    }
+
+    /// <summary>Started from the title through the loading scene into GameScene.</summary>
+    protected static Player InGame(Action save = null)
+    {
+        var player = Launch(save);
+        player.Click("ButtonStart");
+        return player;
+    }
+
+    /// <summary>A save past the opening, at the given stage.</summary>
+    protected static Action Stage(int stage, Action more = null)
+    {
+        return () =>
+        {
+            PlayerPrefs.SetInt("Stage", stage);
+            if (more != null)
+            {
+                more();
+            }
+        };
+    }
+
+    protected static long Now()
+    {
+        return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+    }
+
+    /// <summary>Stores a 64-bit value as the save does, in two ints.</summary>
+    protected static void SetLong(string key, long value)
+    {
+        PlayerPrefs.SetInt(key + "1", (int)(value >> 32));
+        PlayerPrefs.SetInt(key + "2", (int)value);
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        if (Directory.Exists(dataDir))
+        {
+            Directory.Delete(dataDir, true);
+        }
+    }
+}
