@@ -50,7 +50,7 @@ public class MaouControll : MonoBehaviour {
 	public Text Skill6UpText;
 
 	private ulong TapMaryokuValue;
-	private int NeedMaryokuValue;
+	private long NeedMaryokuValue;
 	private short MaouState;
 	private float MaouTimer;
 	private short TsukaimaWingState;
@@ -1347,8 +1347,8 @@ public class MaouControll : MonoBehaviour {
     }
 
     // 必要魔力自動算出
-    private int CalcNeedMaryokuValue(int Lv) {
-        int val = 1;
+    private long CalcNeedMaryokuValue(int Lv) {
+        long val = 1;
 
         if (Lv < 10) {
             val = Lv * 100;
@@ -1379,26 +1379,28 @@ public class MaouControll : MonoBehaviour {
         } else if (Lv < 400) {
             val = Lv * 500000;
         } else {
-            val = Lv * 500000;
+            val = (long)Lv * 500000;
         }
 
         return val;
     }
 
     /// <summary>
-    /// The date key is Year × 1000 + Month × 100 + Day, for example 2024, 3, 15 gives 2024315.
-    /// Months sort correctly within a year, and the year term dominates across years. A stored
+    /// The date key is Year × 10000 + Month × 100 + Day, for example 2024, 3, 15 gives 20240315.
+    /// Keys sort by date, across years too. A stored
     /// value of zero is treated as the first run, which saves today's key without giving a bonus.
     /// </summary>
     private void checkLogInBns() {
         System.DateTime dt = System.DateTime.Now;
-        int today_idx = ((dt.Year * 1000) + (dt.Month * 100) + dt.Day);
+        int today_idx = ((dt.Year * 10000) + (dt.Month * 100) + dt.Day);
         if (TitleControll.g_system_todayInt == 0) {
             PlayerPrefs.SetInt("TodayInt", today_idx);
+            TitleControll.g_system_todayInt = today_idx;
         } else if (today_idx > TitleControll.g_system_todayInt) {
             GcObject.SndSe1Play("trumpet1");
             GcObject.DispLoginPanel();
             PlayerPrefs.SetInt("TodayInt", today_idx);
+            TitleControll.g_system_todayInt = today_idx;
             TitleControll.g_system_loginFlag = 1;
         }
     }

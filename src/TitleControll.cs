@@ -800,6 +800,8 @@ public class TitleControll : MonoBehaviour {
 			str += "0";
 			str += TitleControll.ChgStrNum((ulong)time/60);
 			str += ":";
+		}else{
+			str += "00:";
 		}
 		time = time%60;
 		if (time>=10.0f) {
@@ -1143,9 +1145,9 @@ public class TitleControll : MonoBehaviour {
 		//---起動当日ならば本日の日付を保存
 		if( g_system_todayInt == 0 ){
 			System.DateTime now = System.DateTime.Now;
-			// ITEM_NUM_FIELD_MAJIN2 is 100 here, so the value packs year*1000 + month*100 + day.
+			// ITEM_NUM_FIELD_MAJIN2 is 100 here, so the value packs year*10000 + month*100 + day.
 			// For example, March 7 adds 307.
-			int iTodayInt = (now.Year*1000)+(now.Month*(TitleControll.ITEM_NUM_FIELD_MAJIN2))+now.Day;
+			int iTodayInt = (now.Year*10000)+(now.Month*(TitleControll.ITEM_NUM_FIELD_MAJIN2))+now.Day;
 			PlayerPrefs.SetInt( "TodayInt" , iTodayInt );
 		}
 	}

@@ -69,6 +69,18 @@ public abstract class GameTest : IDisposable
         PlayerPrefs.SetInt(key + "2", (int)value);
     }
 
+    /// <summary>Not parked at (5000, 5000), where the game hides its widgets.</summary>
+    protected static bool Shown(GameObject widget)
+    {
+        return widget.transform.localPosition != new Vector2(5000f, 5000f);
+    }
+
+    /// <summary>The text the talk panel is typing or has typed.</summary>
+    protected static string Talk(Player player)
+    {
+        return player.Get<TalkControll>().TalkPanel.GetComponentInChildren<UnityEngine.UI.Text>().text;
+    }
+
     public void Dispose()
     {
         Console.SetOut(console);
