@@ -57,6 +57,13 @@ public abstract class GameTest : IDisposable
         };
     }
 
+    /// <summary>A revived monster in the save.</summary>
+    protected static void Monster(int kind, int level, int rank)
+    {
+        PlayerPrefs.SetInt("MonsterLv" + kind, level);
+        PlayerPrefs.SetInt("MonsterRank" + kind, rank);
+    }
+
     protected static long Now()
     {
         return DateTimeOffset.UtcNow.ToUnixTimeSeconds();

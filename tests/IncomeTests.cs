@@ -8,8 +8,7 @@ public class IncomeTests : GameTest
     static void OneMonster()
     {
         PlayerPrefs.SetInt("Maryoku2", 0);
-        PlayerPrefs.SetInt("MonsterLv1", 5);
-        PlayerPrefs.SetInt("MonsterRank1", 1);
+        Monster(1, 5, 1);
     }
 
     [Fact]

@@ -39,8 +39,7 @@ public class ItemTests : GameTest
     {
         var player = InGame(Stage(3, () =>
         {
-            PlayerPrefs.SetInt("MonsterLv0", 60);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 60, 1);
         }));
         var game = player.Get<GameControll>();
         player.Click("ButtonMake", 24);

@@ -12,8 +12,7 @@ public class LoadTests : GameTest
             SetLong("SystemTimer", Now() - 3 * 86400);
             SetLong("CastleHp", 1000000);
             PlayerPrefs.SetInt("Maryoku2", 0);
-            PlayerPrefs.SetInt("MonsterLv0", 1);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 1, 1);
             PlayerPrefs.SetFloat("Sozai1Timer", 100000f);
         }));
         Assert.Equal("GameScene", player.SceneName);

@@ -69,8 +69,7 @@ public class MaouTests : GameTest
         {
             // last seen on the last day of the previous year
             PlayerPrefs.SetInt("TodayInt", (System.DateTime.Now.Year - 1) * 10000 + 1231);
-            PlayerPrefs.SetInt("MonsterLv0", 1);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 1, 1);
             SetLong("SystemTimer", Now() - 100);
         }));
         player.Frame();

@@ -10,8 +10,7 @@ public class MenuTests : GameTest
         var player = InGame(Stage(4, () =>
         {
             PlayerPrefs.SetInt("Tutorial", 2);
-            PlayerPrefs.SetInt("MonsterLv0", 1);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 1, 1);
         }));
         var game = player.Get<GameControll>();
         var screens = new[]

@@ -33,8 +33,7 @@ public class MonsterTests : GameTest
     {
         var player = InGame(Stage(3, () =>
         {
-            PlayerPrefs.SetInt("MonsterLv0", 60);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 60, 1);
         }));
         var mamono = player.Get<MamonoControll>();
         player.Click("ButtonMamono");

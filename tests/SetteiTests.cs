@@ -54,8 +54,7 @@ public class SetteiTests : GameTest
         var player = InGame(Stage(3, () =>
         {
             PlayerPrefs.SetInt("Kunsyo", 0x21);
-            PlayerPrefs.SetInt("MonsterLv0", 1);
-            PlayerPrefs.SetInt("MonsterRank0", 2);
+            Monster(0, 1, 2);
         }));
         var settei = player.Get<SetteiControll>();
         player.Click("ButtonSettei");
@@ -77,8 +76,7 @@ public class SetteiTests : GameTest
             PlayerPrefs.SetInt("ItemNum5", 3);
             PlayerPrefs.SetInt("Skill1Lv", 4);
             PlayerPrefs.SetInt("Kunsyo", 0x1);
-            PlayerPrefs.SetInt("MonsterLv0", 10);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 10, 1);
         }));
         var game = player.Get<GameControll>();
         player.Click("ButtonSettei");

@@ -87,8 +87,7 @@ public class ShinkoTests : GameTest
     {
         var player = InGame(Stage(1, () =>
         {
-            PlayerPrefs.SetInt("MonsterLv0", 1);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 1, 1);
         }));
         player.Click("ButtonShinko");
         player.Pause(true);

@@ -74,8 +74,7 @@ public class TitleTests : GameTest
     {
         var player = Launch(Stage(2, () =>
         {
-            PlayerPrefs.SetInt("MonsterLv0", 1);
-            PlayerPrefs.SetInt("MonsterRank0", 1);
+            Monster(0, 1, 1);
         }));
         player.Click("ButtonEnd");
         Assert.Contains("[notify +499s] 放置魔王: 魔王様、侵攻が１ステップ進みました", Output);
