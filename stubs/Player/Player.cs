@@ -341,7 +341,7 @@ namespace ConsolePlayer
                 {
                     Command(words);
                 }
-                catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+                catch (FormatException)
                 {
                     Console.WriteLine("[player] cannot read: " + line);
                 }
@@ -351,6 +351,11 @@ namespace ConsolePlayer
 
         void Command(string[] words)
         {
+            int needed = words[0] == "tap" ? 3 : words[0] == "wait" ? 2 : 1;
+            if (words.Length < needed)
+            {
+                throw new FormatException();
+            }
             switch (words[0])
             {
                 case "tap": Tap(Number(words[1]), Number(words[2])); break;
