@@ -28,7 +28,7 @@ public class ShinkoControll : MonoBehaviour {
 
 	void Start () {
 		NoticeImage.transform.localPosition = new Vector2(5000f, 5000f);
-		CastleHpText.text = "敵城HP " + TitleControll.ChgStrNum5((ulong)TitleControll.g_info_castleHp, true);
+		DspUpdate();
 	}
 
 	void Update () {
@@ -77,9 +77,8 @@ public class ShinkoControll : MonoBehaviour {
 			}
 		}
 
-		// 表示更新
 		if (FocusFlag) {
-			CastleHpText.text = "敵城HP " + TitleControll.ChgStrNum5((ulong)TitleControll.g_info_castleHp, true);
+			DspUpdate();
 		}
 	}
 
@@ -93,7 +92,7 @@ public class ShinkoControll : MonoBehaviour {
 			GcObject.SndBgmPlay("totsugeki");
 		}
 		NoticeImage.transform.localPosition = new Vector2(5000f, 5000f);
-		CastleHpText.text = "敵城HP " + TitleControll.ChgStrNum5((ulong)TitleControll.g_info_castleHp, true);
+		DspUpdate();
 		TitleControll.SaveGameData();
 	}
 
@@ -174,27 +173,21 @@ public class ShinkoControll : MonoBehaviour {
 			if (TitleControll.g_info_oshiokiLv[n - 1] == 0) {
 				TitleControll.g_info_oshiokiLv[n - 1] = 1;
 			}
-			if (n == 1) {
-				OshiokiObject.Char1Set();
-			} else if (n == 2) {
-				OshiokiObject.Char2Set();
-			} else if (n == 3) {
-				OshiokiObject.Char3Set();
-			} else if (n == 4) {
-				OshiokiObject.Char4Set();
-			} else {
-				OshiokiObject.Char5Set();
-			}
 			NoticeImage.transform.localPosition = new Vector2(5000f, 5000f);
 			if (n == 1) {
+				OshiokiObject.Char1Set();
 				TalkObject.StoryEnd1Set();
 			} else if (n == 2) {
+				OshiokiObject.Char2Set();
 				TalkObject.StoryEnd2Set();
 			} else if (n == 3) {
+				OshiokiObject.Char3Set();
 				TalkObject.StoryEnd3Set();
 			} else if (n == 4) {
+				OshiokiObject.Char4Set();
 				TalkObject.StoryEnd4Set();
 			} else {
+				OshiokiObject.Char5Set();
 				TalkObject.StoryEnd5Set();
 			}
 		}
@@ -219,6 +212,11 @@ public class ShinkoControll : MonoBehaviour {
 
 	public void setAdEndTimer(float time) {
 		AdEndTimer = time;
+	}
+
+	// 表示更新
+	private void DspUpdate() {
+		CastleHpText.text = "敵城HP " + TitleControll.ChgStrNum5((ulong)TitleControll.g_info_castleHp, true);
 	}
 
 	// 侵攻中のステージか (2,4,6,8,10)
