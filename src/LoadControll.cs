@@ -50,7 +50,6 @@ public class LoadControll : MonoBehaviour
 
         // -----ここから 経過時間で回復する物を計算
         TitleControll.g_info_getMaryokuCnt = 0;
-        TitleControll.g_info_attackCnt = MamonoControll.CalcTotalAttackValue(Utility.DEF_TRUE);
         TitleControll.g_info_kunsyoBns = 0;
         for (i = 0; i < 8; i++)
         {
@@ -74,6 +73,7 @@ public class LoadControll : MonoBehaviour
                 TitleControll.g_info_kunsyoBns += 50;
             }
         }
+        TitleControll.g_info_attackCnt = MamonoControll.CalcTotalAttackValue(Utility.DEF_TRUE);
 
         var dt = System.DateTime.Now;
         // The current time is taken as whole seconds since the Unix epoch in UTC, the same unit as

@@ -1012,6 +1012,7 @@ public class SetteiControll : MonoBehaviour
         //セットアップ
         GcObject.setSetteiGamen(0);
         TitleControll.ClearSaveData(true);	//転生True
+        TitleControll.SaveGameData();
 
         // LoadSceneMode.Single unloads this scene, so nothing after this call should rely on this
         // object.

@@ -25,6 +25,20 @@ public class LoadTests : GameTest
     }
 
     [Fact]
+    public void AttackAtStartIncludesTheMedalBonus()
+    {
+        InGame(Stage(3, () =>
+        {
+            PlayerPrefs.SetInt("Tutorial", 19);
+            PlayerPrefs.SetInt("MaouLv", 10);
+            PlayerPrefs.SetInt("Kunsyo", 4);
+            Monster(0, 10, 1);
+            Monster(1, 10, 1);
+        }));
+        Assert.Equal(45UL, TitleControll.g_info_attackCnt);
+    }
+
+    [Fact]
     public void SavedTimeLaterThanTheClockStopsAtTheNotice()
     {
         var player = InGame(Stage(3, () => SetLong("SystemTimer", Now() + 3600)));

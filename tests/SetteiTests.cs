@@ -1,3 +1,4 @@
+using ConsolePlayer;
 using UnityEngine;
 using Xunit;
 
@@ -95,6 +96,13 @@ public class SetteiTests : GameTest
         Assert.Equal(500, TitleControll.g_info_jewelCnt);
         Assert.Equal(3, TitleControll.g_info_itemNum[5]);
         Assert.Equal(4, TitleControll.g_info_skill1Lv);
+        Assert.Equal(0x21, TitleControll.g_info_kunsyoState);
+
+        // タイトルで終了しても転生は残る
+        player.Quit();
+        new Player().Click("ButtonStart");
+        Assert.Equal(0, TitleControll.g_info_gameStage);
+        Assert.Equal(1, TitleControll.g_info_maouLv);
         Assert.Equal(0x21, TitleControll.g_info_kunsyoState);
     }
 
