@@ -14,6 +14,8 @@ public class KenkyuTests : GameTest
         player.Click("YesInfoPanel");
         Assert.Equal(1, TitleControll.g_info_sozaiActive);
         Assert.Equal(200, TitleControll.g_info_jewelCnt);
+        player.Click("ButtonSozai2f");
+        Assert.Equal(0, TitleControll.g_info_sozai2Cnt);
 
         player.Wait(2);
         Assert.StartsWith("完成まで\n09:5", kenkyu.Sozai1fButton.GetComponentInChildren<UnityEngine.UI.Text>().text);

@@ -23,6 +23,7 @@ public class MaouTests : GameTest
     public void LevelUpIsBoughtWhenAffordableAndNotOtherwise()
     {
         var player = InGame(Stage(3, () => PlayerPrefs.SetInt("Maryoku2", 150)));
+        player.Frame();
 
         player.Click("ButtonMaouLv");
         Assert.Equal(2, TitleControll.g_info_maouLv);

@@ -41,6 +41,9 @@ public class MonsterTests : GameTest
         Assert.Equal("必要進化素材\n\n\n\n再生の素 ×1", mamono.ShinkaText.text);
         Assert.Equal("【0個所持】", mamono.ItemNumText.text);
         Assert.False(mamono.ShinkaButton.interactable);
+        player.Click("ButtonShinka");
+        Assert.Equal(1, TitleControll.g_info_monsterRank[0]);
+        Assert.Equal(0, TitleControll.g_info_itemNum[11]);
 
         TitleControll.g_info_itemNum[11] = 1;
         player.Click("ButtonMonster", 2);

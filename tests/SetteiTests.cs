@@ -42,6 +42,9 @@ public class SetteiTests : GameTest
         Assert.True(settei.StoryEnd1Button.interactable);
         Assert.False(settei.StoryStart2Button.interactable);
         Assert.False(settei.EndingButton.interactable);
+        player.Click("ButtonStoryStart2");
+        Assert.Contains("[player] SetteiControll.StoryStart2Button is disabled", Output);
+        Assert.Equal(0, player.Get<TalkControll>().GetStoryStep());
 
         player.Click("ButtonStoryEnd1");
         Assert.Equal(11, player.Get<TalkControll>().GetStoryStep());

@@ -51,7 +51,13 @@ public class StoryTests : GameTest
     [Fact]
     public void EndingPlaysTheClosingMessageThenTheCredits()
     {
-        var player = InGame(Stage(11));
+        var player = InGame(Stage(11, () =>
+        {
+            for (int hero = 1; hero <= 5; hero++)
+            {
+                PlayerPrefs.SetInt("Oshioki" + hero + "Lv", 5);
+            }
+        }));
         var talk = player.Get<TalkControll>();
         player.Click("ButtonSettei");
         player.Click("ButtonStory");

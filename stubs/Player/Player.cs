@@ -295,6 +295,13 @@ namespace ConsolePlayer
                 Console.WriteLine("[player] " + name + " is ambiguous: " + string.Join(", ", found.Select(f => f.c.GetType().Name + "." + method)));
                 return;
             }
+            string field;
+            Button button = BoundButton(found[0].c, method, arg, out field);
+            if (button != null && !button.interactable)
+            {
+                Console.WriteLine("[player] " + found[0].c.GetType().Name + "." + field + " is disabled");
+                return;
+            }
             object[] args = arg.HasValue ? new[] { Convert.ChangeType(arg.Value, found[0].m.GetParameters()[0].ParameterType) } : null;
             found[0].m.Invoke(found[0].c, BindingFlags.DoNotWrapExceptions, null, args, null);
             // ボタンを離した指はゲーム画面の外 (メニューの帯) で、そのフレームを進める
@@ -304,6 +311,22 @@ namespace ConsolePlayer
                 Input.mousePosition = new Vector3(540f, 50f, 0f);
                 Frame();
             }
+        }
+
+        // シーンがメソッドに割り当てたボタン (ButtonX → XButton)
+        static Button BoundButton(MonoBehaviour controller, string method, int? arg, out string field)
+        {
+            field = method == "ButtonStoryEnding" ? "EndingButton"
+                : method == "ButtonFukkatu" ? "FukkatsuButton"
+                : method.StartsWith("ButtonUp") ? method.Substring(8) + "UpButton"
+                : method.StartsWith("Button") ? method.Substring(6) + "Button" : "";
+            object value = controller.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public)?.GetValue(controller);
+            if (value is Button[] buttons && arg.HasValue)
+            {
+                field += "[" + arg.Value + "]";
+                return buttons[arg.Value];
+            }
+            return value as Button;
         }
 
         public string Show()
