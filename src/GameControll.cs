@@ -2385,6 +2385,15 @@ public class GameControll : MonoBehaviour
                             TitleControll.g_info_skill3Timer = 3600.0f;
                         }
                     }
+                    // skill 魔力解放
+                    if ((TitleControll.g_info_skillActive & 8) != 0)
+                    {
+                        if (TitleControll.g_info_skill4Timer <= 0.0f)
+                        {
+                            TitleControll.g_info_skillActive &= 0xFFF7;
+                            TitleControll.g_info_skill4Timer = 3600.0f;
+                        }
+                    }
                     // skill 再生
                     if ((TitleControll.g_info_skillActive & 16) != 0)
                     {

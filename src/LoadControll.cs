@@ -165,7 +165,7 @@ public class LoadControll : MonoBehaviour
                 if (((TitleControll.g_info_skillActive & 0x0001) != 0) && (TitleControll.g_info_skill1Timer <= 0.0f))
                 {
                     // When an active skill's timer reaches zero, its bit is cleared and the timer
-                    // restarts at 3600 seconds; skill 4 (bit 0x0008) is not handled here.
+                    // restarts at 3600 seconds.
                     TitleControll.g_info_skillActive &= 0xfffe;
                     TitleControll.g_info_skill1Timer = 3600.0f;
                 }
@@ -178,6 +178,11 @@ public class LoadControll : MonoBehaviour
                 {
                     TitleControll.g_info_skillActive &= 0xfffb;
                     TitleControll.g_info_skill3Timer = 3600.0f;
+                }
+                if (((TitleControll.g_info_skillActive & 0x0008) != 0) && (TitleControll.g_info_skill4Timer <= 0.0f))
+                {
+                    TitleControll.g_info_skillActive &= 0xfff7;
+                    TitleControll.g_info_skill4Timer = 3600.0f;
                 }
                 if (((TitleControll.g_info_skillActive & 0x0010) != 0) && (TitleControll.g_info_skill5Timer <= 0.0f))
                 {

@@ -1121,6 +1121,18 @@ public class TitleControll : MonoBehaviour {
 			}
 		}
 		
+		//--ｾｰﾌﾞｷｬﾝｾﾙ予備対処
+		TitleControll.SaveGameData();
+		
+		//---起動当日ならば本日の日付を保存
+		if( g_system_todayInt == 0 ){
+			System.DateTime now = System.DateTime.Now;
+			// ITEM_NUM_FIELD_MAJIN2 is 100 here, so the value packs year*10000 + month*100 + day.
+			// For example, March 7 adds 307.
+			int iTodayInt = (now.Year*10000)+(now.Month*(TitleControll.ITEM_NUM_FIELD_MAJIN2))+now.Day;
+			PlayerPrefs.SetInt( "TodayInt" , iTodayInt );
+		}
+		
 		// Reminders are only scheduled for stages 2 to 10.
 		if( g_info_gameStage < 2 || g_info_gameStage > 10 ){
 			return;
@@ -1138,18 +1150,6 @@ public class TitleControll : MonoBehaviour {
 		// This reminder is always registered for the eligible stages, to fire after 604800
 		// seconds, which is seven days.
 		UniLocalNotification.Register(604800, "魔王様、そろそろ侵攻のご指示をください","放置魔王");
-		
-		//--ｾｰﾌﾞｷｬﾝｾﾙ予備対処
-		TitleControll.SaveGameData();
-		
-		//---起動当日ならば本日の日付を保存
-		if( g_system_todayInt == 0 ){
-			System.DateTime now = System.DateTime.Now;
-			// ITEM_NUM_FIELD_MAJIN2 is 100 here, so the value packs year*10000 + month*100 + day.
-			// For example, March 7 adds 307.
-			int iTodayInt = (now.Year*10000)+(now.Month*(TitleControll.ITEM_NUM_FIELD_MAJIN2))+now.Day;
-			PlayerPrefs.SetInt( "TodayInt" , iTodayInt );
-		}
 	}
 	
 	

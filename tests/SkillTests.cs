@@ -74,4 +74,29 @@ public class SkillTests : GameTest
         Assert.True(TitleControll.g_info_skillResetTimer > 3500f);
         Assert.Equal("スキルリセットしました", player.Get<GameControll>().InfoConformText.text);
     }
+
+    [Fact]
+    public void MagicReleaseEndsAndCoolsDownWhileTheAppIsAway()
+    {
+        // 使用直後に中断して1分後に再開
+        var player = InGame(Stage(3, () => PlayerPrefs.SetInt("MaouLv", 60)));
+        player.Click("ButtonSkill4");
+        player.Click("YesInfoPanel");
+        player.Click("YesInfoPanel");
+        player.Pause(true);
+        TitleControll.g_system_systemTimer -= 60;
+        player.Pause(false);
+        Assert.Equal(0, TitleControll.g_info_skillActive & 0x08);
+        Assert.True(TitleControll.g_info_skill4Timer > 3500f);
+
+        // 使用直後に終了して1分後に起動
+        InGame(Stage(3, () =>
+        {
+            PlayerPrefs.SetInt("SkillActive", 0x08);
+            PlayerPrefs.SetFloat("Skill4Timer", 1f);
+            SetLong("SystemTimer", Now() - 60);
+        }));
+        Assert.Equal(0, TitleControll.g_info_skillActive & 0x08);
+        Assert.True(TitleControll.g_info_skill4Timer > 3500f);
+    }
 }

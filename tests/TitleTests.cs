@@ -32,6 +32,14 @@ public class TitleTests : GameTest
         Launch();
         Assert.Equal(123, TitleControll.g_info_jewelCnt);
         Assert.Equal(3, TitleControll.g_info_gameStage);
+
+        // ステージ1でタイトルから終了しても保存される
+        player = Launch(Stage(1));
+        TitleControll.g_info_jewelCnt = 45;
+        player.Quit();
+        Launch();
+        Assert.Equal(45, TitleControll.g_info_jewelCnt);
+        Assert.NotEqual(0, TitleControll.g_system_todayInt);
     }
 
     [Fact]
