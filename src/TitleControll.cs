@@ -177,8 +177,8 @@ public class TitleControll : MonoBehaviour {
 	public static float g_info_skillResetTimer = 0.0f;
 	
 	//-- 魔物関連 --
-	public static int[] g_info_monsterLv = new int[ ITEM_NUM_DRINK_REVIVE ];
-	public static int[] g_info_monsterRank = new int[ ITEM_NUM_DRINK_REVIVE ];
+	public static int[] g_info_monsterLv = new int[ 18 ];
+	public static int[] g_info_monsterRank = new int[ 18 ];
 	
 	//-- 素材関連 --
 	public static int g_info_sozaiActive = 0;
@@ -245,9 +245,8 @@ public class TitleControll : MonoBehaviour {
 		uint iTmp2 = (uint)PlayerPrefs.GetInt( "SystemTimer2" ,0);
 		ulong uiTmp;
 		uiTmp = iTmp1;
-		// ITEM_NUM_GOKIN_NML is 32, so this shift moves the first int into the high word. The
-		// second int then fills the low word.
-		uiTmp <<= ITEM_NUM_GOKIN_NML;
+		// The first int is the high word and the second the low word.
+		uiTmp <<= 32;
 		g_system_systemTimer = uiTmp + iTmp2;
 		g_system_todayInt = PlayerPrefs.GetInt( "TodayInt" ,0);
 		g_system_loginFlag = PlayerPrefs.GetInt( "LogIn",0);
@@ -260,13 +259,12 @@ public class TitleControll : MonoBehaviour {
 		// A missing save gives a low word of 300, so a fresh install starts with 300 maryoku.
 		iTmp2 = (uint)PlayerPrefs.GetInt( "Maryoku2" ,300);
 		uiTmp = iTmp1;
-		uiTmp <<= ITEM_NUM_GOKIN_NML;
+		uiTmp <<= 32;
 		g_info_maryokuCnt = uiTmp + iTmp2;
 		//-- 魔王ＨＰ値の64bit分割
 		long llTmp1 = (uint)PlayerPrefs.GetInt( "CastleHp1" ,0);
 		long llTmp2 = (uint)PlayerPrefs.GetInt( "CastleHp2" ,500);
-		// The shift is again 32 bits, through ITEM_NUM_GOKIN_NML.
-		llTmp1 <<= ITEM_NUM_GOKIN_NML;
+		llTmp1 <<= 32;
 		g_info_castleHp = llTmp1 + llTmp2;
 		g_info_shinkoStep = PlayerPrefs.GetInt( "ShinkoStep" ,0);
 		g_info_jewelCnt = PlayerPrefs.GetInt( "Jewel" , 300);
@@ -324,7 +322,7 @@ public class TitleControll : MonoBehaviour {
 		g_settei_cv = PlayerPrefs.GetInt( "CV" ,1 );
 		
 		//-一部データを配列にて読込
-		for( i=0;i<TitleControll.ITEM_NUM_DRINK_REVIVE;i++ ){
+		for( i=0;i<18;i++ ){
 			g_info_monsterLv[i] = PlayerPrefs.GetInt( "MonsterLv"+i.ToString() ,0 );
 			g_info_monsterRank[i] = PlayerPrefs.GetInt( "MonsterRank"+i.ToString() ,0 );
 		}
@@ -790,9 +788,8 @@ public class TitleControll : MonoBehaviour {
 			str += ":";
 		}
 		time = time%(60*60);
-		// SOZAI1_TIME is 600 seconds, which is ten minutes. From that point the minutes already
-		// have two digits, so no leading "0" is added.
-		if (time>=TitleControll.SOZAI1_TIME) {
+		// From ten minutes on the minutes already have two digits, so no leading "0" is added.
+		if (time>=10.0f*60.0f) {
 			str += TitleControll.ChgStrNum((ulong)time/600);
 			str += TitleControll.ChgStrNum(((ulong)time/60)%10);
 			str += ":";
@@ -906,7 +903,7 @@ public class TitleControll : MonoBehaviour {
 		//---設定関連は抹消しない
 		
 		//-一部データを配列にて初期化
-		for( i=0;i<TitleControll.ITEM_NUM_DRINK_REVIVE;i++ ){
+		for( i=0;i<18;i++ ){
 			g_info_monsterLv[i] = 0;
 			g_info_monsterRank[i] = 0;
 		}
@@ -932,7 +929,7 @@ public class TitleControll : MonoBehaviour {
 		int i=0;
 				
 		//-- ｼｽﾃﾑﾀｲﾏｰ分割
-		PlayerPrefs.SetInt( "SystemTimer1" ,(int)(g_system_systemTimer>>ITEM_NUM_GOKIN_NML) );
+		PlayerPrefs.SetInt( "SystemTimer1" ,(int)(g_system_systemTimer>>32) );
 		PlayerPrefs.SetInt( "SystemTimer2" ,(int)g_system_systemTimer );
 		PlayerPrefs.SetInt( "LogIn",g_system_loginFlag );
 		
@@ -940,10 +937,10 @@ public class TitleControll : MonoBehaviour {
 		PlayerPrefs.SetInt( "Stage" , g_info_gameStage );
 		PlayerPrefs.SetInt( "Tutorial" , g_info_tutorialState );
 		//-- 魔力MAX値の64bit分割
-		PlayerPrefs.SetInt( "Maryoku1" , (int)(g_info_maryokuCnt>>ITEM_NUM_GOKIN_NML) );
+		PlayerPrefs.SetInt( "Maryoku1" , (int)(g_info_maryokuCnt>>32) );
 		PlayerPrefs.SetInt( "Maryoku2" , (int)g_info_maryokuCnt );
 		//-- 魔王ＨＰ値の64bit分割
-		PlayerPrefs.SetInt( "CastleHp1" , (int)(g_info_castleHp>>ITEM_NUM_GOKIN_NML) );
+		PlayerPrefs.SetInt( "CastleHp1" , (int)(g_info_castleHp>>32) );
 		PlayerPrefs.SetInt( "CastleHp2" , (int)g_info_castleHp );
 		
 		PlayerPrefs.SetInt( "ShinkoStep" , g_info_shinkoStep );
@@ -1002,7 +999,7 @@ public class TitleControll : MonoBehaviour {
 		PlayerPrefs.SetInt( "CV" , g_settei_cv );
 		
 		//-一部データを配列にて保存
-		for( i=0;i<TitleControll.ITEM_NUM_DRINK_REVIVE;i++ ){
+		for( i=0;i<18;i++ ){
 			PlayerPrefs.SetInt( "MonsterLv"+i.ToString() , g_info_monsterLv[i] );
 			PlayerPrefs.SetInt( "MonsterRank"+i.ToString() , g_info_monsterRank[i] );
 		}
@@ -1023,9 +1020,9 @@ public class TitleControll : MonoBehaviour {
 		ulong ullResult = 1;
 		
 		//---魔王ＬＶによる計算
-		if( g_info_maouLv < TitleControll.ITEM_NUM_DRINK_DRAGON ){
+		if( g_info_maouLv < 40 ){
 			ullResult = (ulong)g_info_maouLv;
-		}else if( g_info_maouLv < TitleControll.ITEM_NUM_FIELD_KIMO3 ){
+		}else if( g_info_maouLv < 80 ){
 			ullResult = (ulong)g_info_maouLv * 2;
 		}else if( g_info_maouLv < 120 ){
 			ullResult = (ulong)g_info_maouLv * 3;
@@ -1127,9 +1124,8 @@ public class TitleControll : MonoBehaviour {
 		//---起動当日ならば本日の日付を保存
 		if( g_system_todayInt == 0 ){
 			System.DateTime now = System.DateTime.Now;
-			// ITEM_NUM_FIELD_MAJIN2 is 100 here, so the value packs year*10000 + month*100 + day.
-			// For example, March 7 adds 307.
-			int iTodayInt = (now.Year*10000)+(now.Month*(TitleControll.ITEM_NUM_FIELD_MAJIN2))+now.Day;
+			// The value packs year*10000 + month*100 + day. For example, March 7 adds 307.
+			int iTodayInt = (now.Year*10000)+(now.Month*100)+now.Day;
 			PlayerPrefs.SetInt( "TodayInt" , iTodayInt );
 		}
 		
