@@ -2364,7 +2364,7 @@ public class GameControll : MonoBehaviour
                         if (TitleControll.g_info_skill1Timer <= 0.0f)
                         {
                             TitleControll.g_info_skillActive &= 0xFFFE;
-                            TitleControll.g_info_skill1Timer = 3600.0f;
+                            TitleControll.g_info_skill1Timer = TitleControll.SKILL1_DISABLE_TIME;
                         }
                     }
                     // skill 雷帝
@@ -2373,7 +2373,7 @@ public class GameControll : MonoBehaviour
                         if (TitleControll.g_info_skill2Timer <= 0.0f)
                         {
                             TitleControll.g_info_skillActive &= 0xFFFD;
-                            TitleControll.g_info_skill2Timer = 3600.0f;
+                            TitleControll.g_info_skill2Timer = TitleControll.SKILL2_DISABLE_TIME;
                         }
                     }
                     // skill 獲得
@@ -2382,7 +2382,7 @@ public class GameControll : MonoBehaviour
                         if (TitleControll.g_info_skill3Timer <= 0.0f)
                         {
                             TitleControll.g_info_skillActive &= 0xFFFB;
-                            TitleControll.g_info_skill3Timer = 3600.0f;
+                            TitleControll.g_info_skill3Timer = TitleControll.SKILL3_DISABLE_TIME;
                         }
                     }
                     // skill 魔力解放
@@ -2391,7 +2391,7 @@ public class GameControll : MonoBehaviour
                         if (TitleControll.g_info_skill4Timer <= 0.0f)
                         {
                             TitleControll.g_info_skillActive &= 0xFFF7;
-                            TitleControll.g_info_skill4Timer = 3600.0f;
+                            TitleControll.g_info_skill4Timer = TitleControll.SKILL4_DISABLE_TIME;
                         }
                     }
                     // skill 再生
@@ -2400,7 +2400,7 @@ public class GameControll : MonoBehaviour
                         if (TitleControll.g_info_skill5Timer <= 0.0f)
                         {
                             TitleControll.g_info_skillActive &= 0xFFEF;
-                            TitleControll.g_info_skill5Timer = 3600.0f;
+                            TitleControll.g_info_skill5Timer = TitleControll.SKILL5_DISABLE_TIME;
                         }
                     }
                     // skill 極致
@@ -2409,7 +2409,7 @@ public class GameControll : MonoBehaviour
                         if (TitleControll.g_info_skill6Timer <= 0.0f)
                         {
                             TitleControll.g_info_skillActive &= 0xFFDF;
-                            TitleControll.g_info_skill6Timer = 3600.0f;
+                            TitleControll.g_info_skill6Timer = TitleControll.SKILL6_DISABLE_TIME;
                         }
                     }
 

@@ -1260,7 +1260,7 @@ string.Empty, string.Empty);
 			// Unlocking also starts the first countdown, so the first 魔力の実 arrives after a full
 			// 600 s, not immediately.
 			TitleControll.g_info_sozaiActive |= 1;
-			TitleControll.g_info_sozai1Timer = (60f * 10f);
+			TitleControll.g_info_sozai1Timer = TitleControll.SOZAI1_TIME;
 		}else{
 			GcObject.DispInfoPanel(1, 4, "ジュエルが足りません\n\nショップで購入できます", string.Empty, string.Empty);
 		}
@@ -1274,7 +1274,7 @@ string.Empty, string.Empty);
 			GcObject.SndSe1Play("get");
 			TitleControll.g_info_sozai1Cnt -= 10;
 			TitleControll.g_info_sozaiActive |= 2;
-			TitleControll.g_info_sozai2Timer = (60f * 60f);
+			TitleControll.g_info_sozai2Timer = TitleControll.SOZAI2_TIME;
 		}else{
 			GcObject.DispInfoPanel(1, 4, "魔力の実が足りません\n\n研究施設1を解放して魔力の実を生産してください", string.Empty, string.Empty);
 		}
@@ -1289,7 +1289,7 @@ string.Empty, string.Empty);
 			GcObject.SndSe1Play("get");
 			TitleControll.g_info_sozai2Cnt -= 10;
 			TitleControll.g_info_sozaiActive |= 4;
-			TitleControll.g_info_sozai3Timer = (60f * 60f * 6f);
+			TitleControll.g_info_sozai3Timer = TitleControll.SOZAI3_TIME;
 		}else{
 			GcObject.DispInfoPanel(1, 4, "魔力のしずくが足りません\n\n研究施設2を解放して魔力のしずくを生産してください", string.Empty, string.Empty);
 		}
@@ -1307,7 +1307,7 @@ string.Empty, string.Empty);
 			GcObject.SndSe1Play("get");
 			// Collecting yields exactly one unit and restarts the full 600 s countdown. Output
 			// does not accumulate while uncollected, so a ready facility waits idle until pressed.
-			TitleControll.g_info_sozai1Timer = (60f * 10f);
+			TitleControll.g_info_sozai1Timer = TitleControll.SOZAI1_TIME;
 			TitleControll.g_info_sozai1Cnt ++;
 			// Collecting hides the research notice.
 			NoticeImage.transform.localPosition = new Vector2(5000f, 5000f);
@@ -1325,7 +1325,7 @@ string.Empty, string.Empty);
 			// 素材2の出現
 			GcObject.SndSe1Play("get");
 			// Restarts the full 3600 s countdown after collecting one unit.
-			TitleControll.g_info_sozai2Timer = (60f * 60f);
+			TitleControll.g_info_sozai2Timer = TitleControll.SOZAI2_TIME;
 			TitleControll.g_info_sozai2Cnt ++;
 			NoticeImage.transform.localPosition = new Vector2(5000f, 5000f);
 		}
@@ -1345,7 +1345,7 @@ string.Empty, string.Empty);
 			// until the next refresh.
 			Sozai3fButton.interactable = false;
 			// Restarts the full 21600 s countdown after collecting one unit.
-			TitleControll.g_info_sozai3Timer = (60f * 60f * 6f);
+			TitleControll.g_info_sozai3Timer = TitleControll.SOZAI3_TIME;
 			TitleControll.g_info_sozai3Cnt ++;
 			NoticeImage.transform.localPosition = new Vector2(5000f, 5000f);
 		}

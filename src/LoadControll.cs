@@ -167,32 +167,32 @@ public class LoadControll : MonoBehaviour
                     // When an active skill's timer reaches zero, its bit is cleared and the timer
                     // restarts at 3600 seconds.
                     TitleControll.g_info_skillActive &= 0xfffe;
-                    TitleControll.g_info_skill1Timer = 3600.0f;
+                    TitleControll.g_info_skill1Timer = TitleControll.SKILL1_DISABLE_TIME;
                 }
                 if (((TitleControll.g_info_skillActive & 0x0002) != 0) && (TitleControll.g_info_skill2Timer <= 0.0f))
                 {
                     TitleControll.g_info_skillActive &= 0xfffd;
-                    TitleControll.g_info_skill2Timer = 3600.0f;
+                    TitleControll.g_info_skill2Timer = TitleControll.SKILL2_DISABLE_TIME;
                 }
                 if (((TitleControll.g_info_skillActive & 0x0004) != 0) && (TitleControll.g_info_skill3Timer <= 0.0f))
                 {
                     TitleControll.g_info_skillActive &= 0xfffb;
-                    TitleControll.g_info_skill3Timer = 3600.0f;
+                    TitleControll.g_info_skill3Timer = TitleControll.SKILL3_DISABLE_TIME;
                 }
                 if (((TitleControll.g_info_skillActive & 0x0008) != 0) && (TitleControll.g_info_skill4Timer <= 0.0f))
                 {
                     TitleControll.g_info_skillActive &= 0xfff7;
-                    TitleControll.g_info_skill4Timer = 3600.0f;
+                    TitleControll.g_info_skill4Timer = TitleControll.SKILL4_DISABLE_TIME;
                 }
                 if (((TitleControll.g_info_skillActive & 0x0010) != 0) && (TitleControll.g_info_skill5Timer <= 0.0f))
                 {
                     TitleControll.g_info_skillActive &= 0xffef;
-                    TitleControll.g_info_skill5Timer = 3600.0f;
+                    TitleControll.g_info_skill5Timer = TitleControll.SKILL5_DISABLE_TIME;
                 }
                 if (((TitleControll.g_info_skillActive & 0x0020) != 0) && (TitleControll.g_info_skill6Timer <= 0.0f))
                 {
                     TitleControll.g_info_skillActive &= 0xffdf;
-                    TitleControll.g_info_skill6Timer = 3600.0f;
+                    TitleControll.g_info_skill6Timer = TitleControll.SKILL6_DISABLE_TIME;
                 }
 
                 // 奇跡の体経過

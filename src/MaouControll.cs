@@ -187,7 +187,7 @@ public class MaouControll : MonoBehaviour {
 					// When an active skill runs out, its timer is reloaded with 3600 seconds and
 					// its active bit is cleared. From then on the same timer counts the cooldown,
 					// and the button text switches from remaining time to time until recovery.
-					TitleControll.g_info_skill1Timer = 3600.0f;
+					TitleControll.g_info_skill1Timer = TitleControll.SKILL1_DISABLE_TIME;
 					TitleControll.g_info_skillActive &= 0xFFFE;
 				} else if (AutoTapTimer <= 0.0f) {
 					AutoTapMaou();
@@ -199,7 +199,7 @@ public class MaouControll : MonoBehaviour {
 			TitleControll.g_info_skill2Timer -= Time.deltaTime;
 			if ((TitleControll.g_info_skillActive & 0x0002) != 0) {
 				if (TitleControll.g_info_skill2Timer <= 0.0f) {
-					TitleControll.g_info_skill2Timer = 3600.0f;
+					TitleControll.g_info_skill2Timer = TitleControll.SKILL2_DISABLE_TIME;
 					TitleControll.g_info_skillActive &= 0xFFFD;
 					// The tap value is recomputed once the boost bit is cleared, because
 					// CalcTapMaryokuValue is assumed to read g_info_skillActive. Skill2Proc does
@@ -213,7 +213,7 @@ public class MaouControll : MonoBehaviour {
 			TitleControll.g_info_skill3Timer -= Time.deltaTime;
 			if ((TitleControll.g_info_skillActive & 0x0004) != 0) {
 				if (TitleControll.g_info_skill3Timer <= 0.0f) {
-					TitleControll.g_info_skill3Timer = 3600.0f;
+					TitleControll.g_info_skill3Timer = TitleControll.SKILL3_DISABLE_TIME;
 					TitleControll.g_info_skillActive &= 0xFFFB;
                     // The total attack is recomputed after bit 0x0004 is cleared so the skill 3
                     // bonus stops counting. Skill3Proc recomputes it after setting the bit.
@@ -225,7 +225,7 @@ public class MaouControll : MonoBehaviour {
 			TitleControll.g_info_skill4Timer -= Time.deltaTime;
 			if ((TitleControll.g_info_skillActive & 0x0008) != 0) {
 				if (TitleControll.g_info_skill4Timer <= 0.0f) {
-					TitleControll.g_info_skill4Timer = 3600.0f;
+					TitleControll.g_info_skill4Timer = TitleControll.SKILL4_DISABLE_TIME;
 					TitleControll.g_info_skillActive &= 0xFFF7;
 				}
 			}
@@ -234,7 +234,7 @@ public class MaouControll : MonoBehaviour {
 			TitleControll.g_info_skill5Timer -= Time.deltaTime;
 			if ((TitleControll.g_info_skillActive & 0x0010) != 0) {
 				if (TitleControll.g_info_skill5Timer <= 0.0f) {
-					TitleControll.g_info_skill5Timer = 3600.0f;
+					TitleControll.g_info_skill5Timer = TitleControll.SKILL5_DISABLE_TIME;
 					TitleControll.g_info_skillActive &= 0xFFEF;
 				}
 			}
@@ -243,7 +243,7 @@ public class MaouControll : MonoBehaviour {
 			TitleControll.g_info_skill6Timer -= Time.deltaTime;
 			if ((TitleControll.g_info_skillActive & 0x0020) != 0) {
 				if (TitleControll.g_info_skill6Timer <= 0.0f) {
-					TitleControll.g_info_skill6Timer = 3600.0f;
+					TitleControll.g_info_skill6Timer = TitleControll.SKILL6_DISABLE_TIME;
 					TitleControll.g_info_skillActive &= 0xFFDF;
 				}
 			}
@@ -1076,7 +1076,7 @@ public class MaouControll : MonoBehaviour {
 	/// </summary>
 	private void OnAdVideoReward1() {
 		SkillResetButton.interactable = false;
-		TitleControll.g_info_skillResetTimer = 3600.0f;
+		TitleControll.g_info_skillResetTimer = TitleControll.SKILL_RESET_TIME;
 		if ((TitleControll.g_info_skillActive & 0x0001) == 0) {
 			TitleControll.g_info_skill1Timer = 0.0f;
 		}
@@ -1114,7 +1114,7 @@ public class MaouControll : MonoBehaviour {
 		TitleControll.g_info_skillActive |= 0x0001;
 		// The duration is 300 s plus 60 s per level above 1. Level 1 gives 300 s (5 min) and level
 		// 16 gives 1200 s (20 min), matching the text in DspUpdate.
-		TitleControll.g_info_skill1Timer = 300.0f + ((TitleControll.g_info_skill1Lv - 1) * 60); //レベルアップで時間増加
+		TitleControll.g_info_skill1Timer = TitleControll.SKILL1_ACTIVE_TIME + ((TitleControll.g_info_skill1Lv - 1) * 60); //レベルアップで時間増加
 		AutoTapTimer = 1.0f;
 
         // おしおき演出
@@ -1134,7 +1134,7 @@ public class MaouControll : MonoBehaviour {
 		GcObject.SndSe1Play("get");
 		Skill2Button.interactable = false;
 		TitleControll.g_info_skillActive |= 0x0002;
-		TitleControll.g_info_skill2Timer = 300.0f;
+		TitleControll.g_info_skill2Timer = TitleControll.SKILL2_ACTIVE_TIME;
 		TapMaryokuValue = TitleControll.CalcTapMaryokuValue(1);
 		MaouTapText.text = TitleControll.ChgStrNum5(TapMaryokuValue, true) + "魔力/タップ";
 
@@ -1155,7 +1155,7 @@ public class MaouControll : MonoBehaviour {
 		GcObject.SndSe1Play("get");
 		Skill3Button.interactable = false;
 		TitleControll.g_info_skillActive |= 0x0004;
-		TitleControll.g_info_skill3Timer = 300.0f;
+		TitleControll.g_info_skill3Timer = TitleControll.SKILL3_ACTIVE_TIME;
         TitleControll.g_info_attackCnt = MamonoControll.CalcTotalAttackValue(true);
 
         // おしおき演出
@@ -1177,7 +1177,7 @@ public class MaouControll : MonoBehaviour {
 		TitleControll.g_info_skillActive |= 0x0008;
 		// The one-second timer makes this an instant skill. After one second Update clears its
 		// active bit and starts the 3600-second cooldown, like the timed skills.
-		TitleControll.g_info_skill4Timer = 1.0f;
+		TitleControll.g_info_skill4Timer = TitleControll.SKILL4_ACTIVE_TIME;
 		// Skill 4 pays out tap value × level × 1000 at once. With 50 per tap at level 3 that is 50
 		// × 3 × 1000 = 150000. The ulong product wraps silently on overflow, because the project
 		// does not use checked arithmetic.
@@ -1202,7 +1202,7 @@ public class MaouControll : MonoBehaviour {
 		GcObject.SndSe1Play("get");
 		Skill5Button.interactable = false;
 		TitleControll.g_info_skillActive |= 0x0010;
-		TitleControll.g_info_skill5Timer = 300.0f;
+		TitleControll.g_info_skill5Timer = TitleControll.SKILL5_ACTIVE_TIME;
 		
         // おしおき演出
 		OhraState = 10;
@@ -1221,7 +1221,7 @@ public class MaouControll : MonoBehaviour {
 		GcObject.SndSe1Play("get");
 		Skill6Button.interactable = false;
 		TitleControll.g_info_skillActive |= 0x0020;
-		TitleControll.g_info_skill6Timer = 300.0f;
+		TitleControll.g_info_skill6Timer = TitleControll.SKILL6_ACTIVE_TIME;
 		
         // おしおき演出
 		OhraState = 10;
