@@ -2270,9 +2270,9 @@ public class GameControll : MonoBehaviour
     {
         ulong Cnt;
         int Cnt2;
-        ulong Time = 0;
-        int	timer = 0;
-        int	localCnt = 0;
+        ulong diffTime = 0;
+        int	posNum = 0;
+        int	treasureNum = 0;
 
         // リジューム？
         if (pauseStatus == true)
@@ -2283,30 +2283,30 @@ public class GameControll : MonoBehaviour
         {
             System.DateTime dtNow = System.DateTime.Now;
             // 現在時刻を1970年1月1日 00:00:00からの経過秒数に変換
-            ulong unixtime2 = (ulong)(dtNow.ToUniversalTime() - dtUnixEpoch).TotalSeconds;
+            ulong nowSystemTimer = (ulong)(dtNow.ToUniversalTime() - dtUnixEpoch).TotalSeconds;
 
             // A device clock that now reads earlier than the saved timer would make the unsigned
             // subtraction below wrap to a huge value. Instead the title scene is reloaded and
             // nothing is credited.
-            if (unixtime2 < TitleControll.g_system_systemTimer)
+            if (nowSystemTimer < TitleControll.g_system_systemTimer)
             {
                 SceneManager.LoadScene("TitleScene");
             }
             else
             {
                 // 経過時間取得
-                Time = unixtime2 - TitleControll.g_system_systemTimer;
+                diffTime = nowSystemTimer - TitleControll.g_system_systemTimer;
 
                 // 24時間以上か
-                if (Time > 86400)
+                if (diffTime > 86400)
                 {
-                    Time = 86400;
+                    diffTime = 86400;
                 }
 
                 // Each iteration stands for one second. The order matters: castle damage uses the
                 // attack value from the previous second, and that value is recalculated just
                 // after.
-                for (Cnt = 0; Cnt < Time; Cnt++)
+                for (Cnt = 0; Cnt < diffTime; Cnt++)
                 {
                     // HP減少
                     if (TitleControll.g_info_castleHp > 0)
@@ -2450,11 +2450,11 @@ public class GameControll : MonoBehaviour
                     // アイテム入手
                     if (TitleControll.g_info_gameStage >= 2)
                     {
-                        localCnt++;
-                        if (localCnt >= 10)
+                        treasureNum++;
+                        if (treasureNum >= 10)
                         {
-                            localCnt = 0;
-                            if (timer < TitleControll.g_info_itemStkMax)
+                            treasureNum = 0;
+                            if (posNum < TitleControll.g_info_itemStkMax)
                             {
                                 // The lowest clear bit among the five stock slots in
                                 // g_info_itemStkState is taken as the free slot. A successful drop
@@ -2463,15 +2463,15 @@ public class GameControll : MonoBehaviour
                                 {
                                     if ((TitleControll.g_info_itemStkState & (1 << Cnt2)) == 0)
                                     {
-                                        timer = Cnt2;
+                                        posNum = Cnt2;
                                         break;
                                     }
                                 }
-                                if (timer < TitleControll.g_info_itemStkMax)
+                                if (posNum < TitleControll.g_info_itemStkMax)
                                 {
                                     if (TitleControll.LotTreasureDrop() == true)
                                     {
-                                        TitleControll.g_info_itemStkState |= (1 << timer);
+                                        TitleControll.g_info_itemStkState |= (1 << posNum);
                                     }
                                 }
                             }
@@ -2480,7 +2480,7 @@ public class GameControll : MonoBehaviour
                 }
                 // The timer is moved to now so the same absence is never credited twice on a later
                 // resume.
-                TitleControll.g_system_systemTimer = unixtime2;
+                TitleControll.g_system_systemTimer = nowSystemTimer;
                 ShinkoObject.setAdEndTimer(1.0f);
             }
         }

@@ -425,15 +425,15 @@ public class MamonoControll : MonoBehaviour {
 				ItemNumText.text = "";
 			} else if((TitleControll.g_info_monsterLv[kind/4] >= this.CalcMonsterShinkaValue(kind/4, TitleControll.g_info_monsterRank[kind/4])) && (TitleControll.g_info_monsterRank[kind/4] >= (kind%4)) ) {
 				string text = "";
-				string text2 = "";
+				string numText = "";
 				
-				if(CheckIsShinka(kind/4, kind%4, ref text, ref text2)) {
+				if(CheckIsShinka(kind/4, kind%4, ref text, ref numText)) {
 					ShinkaButton.interactable = true;
-					ItemNumText.text = text2;
+					ItemNumText.text = numText;
 					ItemNumText.color = new Color(0, 1.0f, 0, 1.0f);
 				} else {
 					ShinkaButton.interactable = false;
-					ItemNumText.text = text2;
+					ItemNumText.text = numText;
 					ItemNumText.color = new Color(1.0f, 0, 0, 1.0f);
 				}
 				
@@ -1057,7 +1057,7 @@ public class MamonoControll : MonoBehaviour {
 	/// fills the requirement text and count text and sets SozaiImage. ButtonShinka must consume
 	/// exactly the same item and amount for the matching slot.
 	/// </summary>
-	bool CheckIsShinka(int kind, int rank, ref string text, ref string text2)
+	bool CheckIsShinka(int kind, int rank, ref string text, ref string numText)
 	{
 		bool output = false;
 		
@@ -1071,21 +1071,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "再生の素 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[11] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[11] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(11);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[18] >= 1) {
 					output = true;
 				}
 				text += "リバイブリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[18] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[18] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(18);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[25] >= 1) {
 					output = true;
 				}
 				text += "再生のオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[25] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[25] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(25);
 			}
 		} else if(kind==1) {
@@ -1094,21 +1094,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "力の素 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[12] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[12] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(12);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[19] >= 1) {
 					output = true;
 				}
 				text += "パワーリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[19] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[19] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(19);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[26] >= 1) {
 					output = true;
 				}
 				text += "力のオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[26] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[26] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(26);
 			}
 		} else if(kind==2) {
@@ -1117,21 +1117,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "闇の素 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[13] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[13] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(13);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[20] >= 1) {
 					output = true;
 				}
 				text += "ダークリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[20] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[20] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(20);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[27] >= 1) {
 					output = true;
 				}
 				text += "闇のオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[27] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[27] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(27);
 			}
 		} else if(kind==3) {
@@ -1140,21 +1140,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "体力の素 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[14] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[14] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(14);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[21] >= 1) {
 					output = true;
 				}
 				text += "スタミナリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[21] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[21] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(21);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[28] >= 1) {
 					output = true;
 				}
 				text += "体力のオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[28] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[28] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(28);
 			}
 		} else if(kind==4) {
@@ -1163,21 +1163,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "素早さの素 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[15] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[15] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(15);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[22] >= 1) {
 					output = true;
 				}
 				text += "スピードリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[22] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[22] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(22);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[29] >= 1) {
 					output = true;
 				}
 				text += "素早さのオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[29] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[29] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(29);
 			}
 		} else if(kind==5) {
@@ -1186,21 +1186,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "魔界合金 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[32] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[32] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(32);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[33] >= 1) {
 					output = true;
 				}
 				text += "デビルミスリル ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[33] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[33] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(33);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[34] >= 1) {
 					output = true;
 				}
 				text += "ドラゴンオリハルコン ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[34] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[34] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(34);
 			}
 		} else if(kind==6) {
@@ -1209,21 +1209,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "魔力の素 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[16] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[16] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(16);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[23] >= 1) {
 					output = true;
 				}
 				text += "マジックリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[23] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[23] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(23);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[30] >= 1) {
 					output = true;
 				}
 				text += "魔力のオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[30] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[30] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(30);
 			}
 		} else if(kind==7) {
@@ -1232,21 +1232,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "エナジーカプセル ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[35] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[35] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(35);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[38] >= 1) {
 					output = true;
 				}
 				text += "エナジーリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[38] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[38] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(38);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[41] >= 1) {
 					output = true;
 				}
 				text += "エナジーオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[41] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[41] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(41);
 			}
 		} else if(kind==8) {
@@ -1255,21 +1255,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "ドラゴンカプセル ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[37] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[37] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(37);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[40] >= 1) {
 					output = true;
 				}
 				text += "ドラゴンリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[40] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[40] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(40);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[43] >= 1) {
 					output = true;
 				}
 				text += "ドラゴンオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(43);
 			}
 		} else if(kind==9) {
@@ -1278,21 +1278,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "デビルカプセル ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[36] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[36] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(36);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[39] >= 1) {
 					output = true;
 				}
 				text += "デビルリキッド ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[39] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[39] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(39);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[42] >= 1) {
 					output = true;
 				}
 				text += "デビルオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(42);
 			}
 		} else if(kind==10) {
@@ -1303,21 +1303,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "" + "魔力の実 ×10";
-				text2 = "【" + TitleControll.g_info_sozai1Cnt + "個所持】";
+				numText = "【" + TitleControll.g_info_sozai1Cnt + "個所持】";
 				SozaiImage.sprite = Sozai1Sprite;
 			} else if(rank == 2) {
 				if(TitleControll.g_info_sozai1Cnt >= 20) {
 					output = true;
 				}
 				text += "" + "魔力の実 ×20";
-				text2 = "【" + TitleControll.g_info_sozai1Cnt + "個所持】";
+				numText = "【" + TitleControll.g_info_sozai1Cnt + "個所持】";
 				SozaiImage.sprite = Sozai1Sprite;
 			} else if(rank == 3) {
 				if(TitleControll.g_info_sozai1Cnt >= 30) {
 					output = true;
 				}
 				text += "" + "魔力の実 ×30";
-				text2 = "【" + TitleControll.g_info_sozai1Cnt + "個所持】";
+				numText = "【" + TitleControll.g_info_sozai1Cnt + "個所持】";
 				SozaiImage.sprite = Sozai1Sprite;
 			}
 		} else if(kind==11) {
@@ -1326,21 +1326,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "魔導エンジン ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[44] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[44] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(44);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[44] >= 2) {
 					output = true;
 				}
 				text += "魔導エンジン ×2";
-				text2 = "【" + TitleControll.g_info_itemNum[44] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[44] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(44);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[44] >= 3) {
 					output = true;
 				}
 				text += "魔導エンジン ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[44] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[44] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(44);
 			}
 		} else if(kind==12) {
@@ -1349,21 +1349,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "秘密の巨人化薬 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[45] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[45] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(45);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[45] >= 2) {
 					output = true;
 				}
 				text += "秘密の巨人化薬 ×2";
-				text2 = "【" + TitleControll.g_info_itemNum[45] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[45] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(45);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[45] >= 3) {
 					output = true;
 				}
 				text += "秘密の巨人化薬 ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[45] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[45] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(45);
 			}
 		} else if(kind==13) {
@@ -1372,21 +1372,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "ドラゴンオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(43);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[43] >= 2) {
 					output = true;
 				}
 				text += "ドラゴンオーブ ×2";
-				text2 = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(43);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[43] >= 3) {
 					output = true;
 				}
 				text += "ドラゴンオーブ ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[43] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(43);
 			}
 		} else if(kind==14) {
@@ -1395,21 +1395,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "エナジーカプセル ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[35] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[35] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(35);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[38] >= 3) {
 					output = true;
 				}
 				text += "エナジーリキッド ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[38] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[38] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(38);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[41] >= 3) {
 					output = true;
 				}
 				text += "エナジーオーブ ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[41] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[41] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(41);
 			}
 		} else if(kind==15) {
@@ -1418,21 +1418,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "デビルオーブ ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(42);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[42] >= 2) {
 					output = true;
 				}
 				text += "デビルオーブ ×2";
-				text2 = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(42);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[42] >= 3) {
 					output = true;
 				}
 				text += "デビルオーブ ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[42] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(42);
 			}
 		} else if(kind==16) {
@@ -1441,21 +1441,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "禁断の果実 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[46] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[46] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(46);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[46] >= 2) {
 					output = true;
 				}
 				text += "禁断の果実 ×2";
-				text2 = "【" + TitleControll.g_info_itemNum[46] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[46] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(46);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[46] >= 3) {
 					output = true;
 				}
 				text += "禁断の果実 ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[46] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[46] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(46);
 			}
 		} else if(kind==17) {
@@ -1464,21 +1464,21 @@ public class MamonoControll : MonoBehaviour {
 					output = true;
 				}
 				text += "神化の秘宝 ×1";
-				text2 = "【" + TitleControll.g_info_itemNum[47] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[47] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(47);
 			} else if(rank == 2) {
 				if(TitleControll.g_info_itemNum[47] >= 2) {
 					output = true;
 				}
 				text += "神化の秘宝 ×2";
-				text2 = "【" + TitleControll.g_info_itemNum[47] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[47] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(47);
 			} else if(rank == 3) {
 				if(TitleControll.g_info_itemNum[47] >= 3) {
 					output = true;
 				}
 				text += "神化の秘宝 ×3";
-				text2 = "【" + TitleControll.g_info_itemNum[47] + "個所持】";
+				numText = "【" + TitleControll.g_info_itemNum[47] + "個所持】";
 				SozaiImage.sprite = ItemObject.GetItemSprite(47);
 			}
 		} else {

@@ -971,7 +971,7 @@ public class SetteiControll : MonoBehaviour
     private void ProcTensei()
     {
         int i = 0;
-        int Natai = 0;
+        int KunsyoCnt = 0;
         int Lv = 0;
 
         //勲章ボーナス判定
@@ -999,14 +999,14 @@ public class SetteiControll : MonoBehaviour
         {
             if ((TitleControll.g_info_kunsyoState & (0x0F << (i * 4))) != 0)
             {
-                Natai = Natai + 1;
+                KunsyoCnt = KunsyoCnt + 1;
             }
             i = i + 1;
         }
         // With all eight slots full, no medal is added and rebirth still proceeds.
-        if (Natai < 8)
+        if (KunsyoCnt < 8)
         {
-            TitleControll.g_info_kunsyoState |= Lv << (Natai * 4);
+            TitleControll.g_info_kunsyoState |= Lv << (KunsyoCnt * 4);
         }
 
         //セットアップ
