@@ -2146,7 +2146,7 @@ public class GameControll : MonoBehaviour
             audioSourceSe4.playOnAwake = false;
         }
         // vol is assigned to AudioSource.volume, which Unity clamps to the range 0 to 1.
-        audioSourceSe4.volume = (float)vol;
+        audioSourceSe4.volume = vol;
 
         audioSourceSe4.clip = Resources.Load("Sound/SE/" + key) as AudioClip;
         audioSourceSe4.Play();

@@ -347,7 +347,7 @@ public class KenkyuControll : MonoBehaviour
 	// 素材記号
 	public void ButtonMake(int kind)
 	{
-		string strneed = string.Empty;;
+		string strneed = string.Empty;
 		GcObject.SndSe1Play("select");
 		SozaiKind = kind;
 		strneed = GetSozaiNeed(kind);
@@ -1186,20 +1186,15 @@ string.Empty, string.Empty);
 	// 素材記号
 	string GetSozaiName(int kind)
 	{
-		// The default string is overwritten at once. An index outside 0..36 throws instead of
-		// returning it.
-		string ret = "？？？？？";
-		ret = arraySozaiName[kind];
-		return ret;
+		// An index outside 0..36 throws.
+		return arraySozaiName[kind];
 	}
 
 	// 素材作成に必要な素材を取得する
 	// 素材記号
 	string GetSozaiNeed(int kind)
 	{
-		string ret = "？？？？？";
-		ret = arraySozaiNeed[kind];
-		return ret;
+		return arraySozaiNeed[kind];
 	}
 
 	// 素材ボタン押下

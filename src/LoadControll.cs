@@ -30,7 +30,6 @@ public class LoadControll : MonoBehaviour
     void Start ()
     {
         int i;
-        int j;
         System.UInt64 l;
         int posNum = 0;
         int treasureNum = 0;

@@ -1045,11 +1045,7 @@ public class MamonoControll : MonoBehaviour {
 	/// </summary>
 	int CalcMonsterShinkaValue(int kind, int rank)
 	{
-		int output = 1;
-		
-		output = arrayShinkaLevel[kind*4+rank];
-		
-		return output;
+		return arrayShinkaLevel[kind*4+rank];
 	}
 	
 	/// <summary>

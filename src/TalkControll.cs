@@ -427,8 +427,7 @@ public class TalkControll : MonoBehaviour {
 			// counts as one character of delay. The length check keeps Substring within range.
 			// Once the count reaches the length, the whole string is assigned every frame.
 			if ( TextStr.Length > (int)((TextTimer-1.0f)/0.05f) ) {
-				string DispText = TextStr.Substring(0,(int)((TextTimer-1.0f)/0.05f));
-				TalkText.text = DispText;		//１文字ずつ表示
+				TalkText.text = TextStr.Substring(0,(int)((TextTimer-1.0f)/0.05f));		//１文字ずつ表示
 			}else{
 				TalkText.text = TextStr;
 			}
